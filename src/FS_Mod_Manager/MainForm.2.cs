@@ -10,9 +10,6 @@ using System.Text;
 using System.Windows.Forms;
 using FS_Mod_Manager.MyLanguages;
 using FS_Mod_Manager.classes;
-using FS_Mod_Manager.classes.LoadFSData;
-using FS_Mod_Manager.classes.DataGridViewComparer;
-using FS_Mod_Manager.classes.SortingService;
 using System.Globalization;
 using System.Security.Principal;
 using HtmlAgilityPack;
@@ -71,6 +68,8 @@ namespace FS_Mod_Manager
 
             setModDetailsStoreInfo(null, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
             ModDetails_flowLayoutPanel.Controls.Clear();
+
+            LoadAllModsFromFolder(CurrentModFolder_comboBox.Text);
         }
 
         private void LocalMods_dataGridView_SelectionChanged(object sender, EventArgs e)
@@ -251,7 +250,7 @@ namespace FS_Mod_Manager
         {
             // The settings data set is handed over by reference, and it is written to disk only
             // when the dialog reports changes.
-            AddServer_Form AddserverForm = new AddServer_Form(currentLanguage, this.Games_list, ref this.FSModManagerSettings_ds);
+            AddServer_Form AddserverForm = new AddServer_Form(currentLanguage, this.Games_list, ref this.FSModManagerSettings_ds, null);
             AddserverForm.ShowDialog(this);
             if (AddserverForm.hasDataChanges == true)
             {
@@ -520,9 +519,9 @@ namespace FS_Mod_Manager
             {
                 bool ModFoundLocal = false;
 
-                // Cell 6 is the Active text and cell 4 the file name. Any "n" in the Active text
+                // Cell 7 is the Active text and cell 4 the file name. Any "n" in the Active text
                 // marks the add-on inactive, which covers both "no" and "nein".
-                string isActive = ServerMods_dataGridView.Rows[e.RowIndex].Cells[6].Value.ToString();
+                string isActive = ServerMods_dataGridView.Rows[e.RowIndex].Cells[7].Value.ToString();
 
                 DataView myOldBaseModData = new DataView(ModFolderSelected_Dataview.ToTable());
 
@@ -577,9 +576,10 @@ namespace FS_Mod_Manager
                     string filename = ServerMods_dataGridView.Rows[i].Cells["Filename"].Value.ToString();
                     bool isActive =  !ServerMods_dataGridView.Rows[i].Cells["Active"].Value.ToString().ToLower().Contains("n");
                     string filenameversion = ServerMods_dataGridView.Rows[i].Cells["Version"].Value.ToString();
-                    // The dot becomes a comma so the server size reads like the locally formatted
-                    // size. For example, "12.5" and "12,5" then compare equal.
-                    string filenamesize = ServerMods_dataGridView.Rows[i].Cells["Size"].Value.ToString().Replace(".", ",");
+                    // The dot becomes the current culture's decimal separator so the server size reads
+                    // like the locally formatted size. For example, "12.5" and "12,5" then compare
+                    // equal under a culture that writes a comma.
+                    string filenamesize = ServerMods_dataGridView.Rows[i].Cells["Size"].Value.ToString().Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
                     // The same row index is used in ModFolderSelected_Dataview and in the local
                     // grid source. Both must list the add-ons in the same order.

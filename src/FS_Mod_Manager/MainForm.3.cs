@@ -80,9 +80,19 @@ namespace FS_Mod_Manager
 			if(LocalMods_dataGridView.InvokeRequired){
 
 				MethodInvoker del = delegate{
+					showLocalMods(e.LocalMods);
 				};
 				this.Invoke(del);
 			}
+		}
+
+		// Die geladene Tabelle über ModFolderSelected_Dataview anzeigen, die Filter, Farben und Auswahl lesen;
+		// der Namensfilter bleibt erhalten.
+		private void showLocalMods(DataTable LocalMods){
+			ModFolderSelected_Dataview = new DataView(LocalMods, ModFolderSelected_Dataview.RowFilter, "", DataViewRowState.CurrentRows);
+			LocalMods_dataGridView.DataSource = ModFolderSelected_Dataview;
+			CountedMods_label.Text = LocalMods.Rows.Count.ToString();
+			setLanguageLocalModsDatagridView_ColumnHeader();
 		}
 
 		private void FS15_LoadModFolderProgressChanged(object sender, ProgressChangedEventArgs e){
@@ -115,6 +125,7 @@ namespace FS_Mod_Manager
             {
 
                 MethodInvoker del = delegate {
+                    showLocalMods(e.LocalMods);
                 };
                 this.Invoke(del);
             }
@@ -167,9 +178,9 @@ namespace FS_Mod_Manager
 
 				foreach(DataGridViewRow row in ServerMods_dataGridView.Rows){
 					if(Convert.ToBoolean(row.Cells["Download"].Value) == true){
-						TotalDownloadSize += (double.Parse(row.Cells["Size"].Value.ToString().Replace(" MB", "").Replace(".", ",")));
+						TotalDownloadSize += (double.Parse(row.Cells["Size"].Value.ToString().Replace(" MB", "").Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
 						ModInfos_table.Rows.Add(row.Cells["Filename"].Value.ToString(),
-							row.Cells["Size"].Value.ToString().Replace(" MB", "").Replace(".", ","));
+							row.Cells["Size"].Value.ToString().Replace(" MB", "").Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
 					}
 				}
 				ServerAndModInfo_ds.Tables.Add(ServerInfos_table);

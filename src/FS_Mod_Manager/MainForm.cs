@@ -436,10 +436,9 @@ namespace FS_Mod_Manager
 
                 if (FoundIndex.Length > 0)
                 {
-                    // The index is taken from the unfiltered "Server" table while the combo box
-                    // shows the game-filtered view, so the two only agree when the filter hides no
-                    // earlier rows.
-                    int r_ServerIndex = FSModManagerSettings_ds.Tables["Server"].Rows.IndexOf (FoundIndex[0]);
+                    // The index is taken from the combo box itself, which shows the game-filtered
+                    // view, not from the unfiltered "Server" table.
+                    int r_ServerIndex = ServerDescription_comboBox.FindStringExact(FoundIndex[0]["Description"].ToString());
                     ServerDescription_comboBox.SelectedIndex = r_ServerIndex;
                     ServerDescription_comboBox_SelectionChangeCommitted(null, null);
                 }

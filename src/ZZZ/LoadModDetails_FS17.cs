@@ -26,6 +26,14 @@ namespace ZZZ
     class LoadModDetails_FS17
     {
         /// <summary>
+        /// Ordner des Spiels unter "My Games"
+        /// </summary>
+        protected virtual string GameFolder
+        {
+            get { return "FarmingSimulator2017"; }
+        }
+
+        /// <summary>
         /// Lädt die Modinformationen aus dem ZipFile und stellt diese im 
         /// entsprechenden UserControl dar.
         /// </summary>
@@ -234,7 +242,7 @@ namespace ZZZ
         /// <returns></returns>
         public DataTable LoadErrorLogFile(ref DataTable dt)
         {
-            string  pfad = System.IO.Path.Combine( System.Environment.GetFolderPath(Environment.SpecialFolder.Personal), @"My Games\FarmingSimulator2017\log.txt");
+            string  pfad = System.IO.Path.Combine( System.Environment.GetFolderPath(Environment.SpecialFolder.Personal), @"My Games\" + GameFolder + @"\log.txt");
 
             if (File.Exists(pfad))
             {
@@ -304,7 +312,7 @@ namespace ZZZ
                     
                     htmlCode = client.DownloadString(URLandPass);
                 }
-                HtmlDocument doc = new HtmlDocument();
+                HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
                 doc.LoadHtml(htmlCode);
 
                 int i = 0;
@@ -363,7 +371,7 @@ namespace ZZZ
                         i = 0;
                         if (RowHeader == false)
                         {
-                            if (!ModRow[3].ToString().ToLower().Contains(".dlc"))
+                            if (!ModRow["Filename"].ToString().ToLower().Contains(".dlc"))
                             {
                                 server_mods.Rows.Add(ModRow);
                                 ModRow = server_mods.NewRow();
