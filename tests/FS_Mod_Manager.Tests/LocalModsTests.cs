@@ -14,10 +14,6 @@ namespace FS_Mod_Manager.Tests
 
         string[] Names => Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value.ToString()).ToArray();
 
-        static void Raise(Control control, string onEvent) =>
-            control.GetType().GetMethod(onEvent, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null)
-                .Invoke(control, new object[] { EventArgs.Empty });
-
         void Tick(params string[] names)
         {
             foreach (DataGridViewRow row in Grid.Rows)

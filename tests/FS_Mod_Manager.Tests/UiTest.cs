@@ -128,13 +128,17 @@ namespace FS_Mod_Manager.Tests
         protected static IEnumerable<Control> AllControls(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
 
+        /// <summary>Raises a control's own event, as a click on a picture box does.</summary>
+        protected static void Raise(Control control, string onEvent) =>
+            control.GetType().GetMethod(onEvent, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null)
+                .Invoke(control, new object[] { EventArgs.Empty });
+
         /// <summary>Chooses an item of a combo box as a user does: selection, then the commit event.</summary>
         protected static void Choose(ComboBox box, string text)
         {
             box.SelectedIndex = box.FindStringExact(text);
             Assert.NotEqual(-1, box.SelectedIndex);
-            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(box, new object[] { EventArgs.Empty });
+            Raise(box, "OnSelectionChangeCommitted");
         }
 
         protected void LoadFolder(string folder, int mods)
