@@ -422,7 +422,7 @@ namespace FS_Mod_Manager
             // to run after those tables are built and bound to the grids.
             this.SetLanguage(Properties.Settings.Default.SelectedLanguage);
             // LastTabPage is restored after the language is set; Selecting stores the index of the
-            // tab being left, not the one being opened.
+            // tab being opened.
             this.Main_tabControl.SelectedIndex = Properties.Settings.Default.LastTabPage;
 
             // A missing or unreadable last server is ignored; the form still opens with no server
@@ -532,8 +532,9 @@ namespace FS_Mod_Manager
 
         private void Main_tabControl_Selecting(object sender, TabControlCancelEventArgs e)
         {
-            // Selecting fires before the change, so SelectedIndex here is still the old tab.
-            Properties.Settings.Default.LastTabPage = Main_tabControl.SelectedIndex;
+            // Selecting fires before the change, so SelectedIndex here is still the old tab; the
+            // tab being opened is e.TabPageIndex.
+            Properties.Settings.Default.LastTabPage = e.TabPageIndex;
             Properties.Settings.Default.Save();
         }
 

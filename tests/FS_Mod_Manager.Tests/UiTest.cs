@@ -37,6 +37,12 @@ namespace FS_Mod_Manager.Tests
         {
             if (Form != null && !Form.IsDisposed) Form.Close();
             Pump(null, 50);
+            int awaited = DialogsAwaited.Count;
+            var failures = DialogFailures.ToArray();
+            DialogsAwaited.Clear();
+            DialogFailures.Clear();
+            if (failures.Length > 0) throw new AggregateException(failures);
+            Assert.Equal(0, awaited);
         }
 
         /// <summary>The program's Properties.Settings.Default (internal to the program).</summary>
@@ -101,18 +107,24 @@ namespace FS_Mod_Manager.Tests
         protected ToolStripMenuItem Menu(string name) =>
             Get<MenuStrip>("menuStrip").Items.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(i.DropDownItems.OfType<ToolStripMenuItem>())).Single(i => i.Name == name);
 
-        /// <summary>The next dialog that opens is handed to the action (from the dialog's own message loop).</summary>
+        static readonly List<object> DialogsAwaited = new List<object>();
+        static readonly List<Exception> DialogFailures = new List<Exception>();
+
+        /// <summary>The next dialog that opens is handed to the action (from the dialog's own message loop);
+        /// a failure there, or a dialog that never opened, fails the test.</summary>
         protected static void OnDialog(Action<Form> act)
         {
             var before = Application.OpenForms.Cast<Form>().ToList();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            DialogsAwaited.Add(timer);
             timer.Tick += (s, e) =>
             {
                 var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible);
                 if (dialog == null) return;
                 timer.Stop();
-                timer.Dispose();
-                act(dialog);
+                DialogsAwaited.Remove(timer);
+                try { act(dialog); }
+                catch (Exception ex) { DialogFailures.Add(ex); dialog.Close(); }
             };
             timer.Start();
         }
