@@ -1,12 +1,13 @@
 #!/usr/bin/env python3
-"""Stand-in for the game's dedicated server web interface (a host): serves the mod zips of one folder.
+"""Stand-in for the game's dedicated server web interface (a host): serves the mod zips (and .dlc files) of one folder.
 
   /mods.html                                  the mods page: rows of nine td cells (header row first, empty row last)
   /mods.html?...&login=&username=U&password=P logs in: sets a session cookie when U and P match --user/--password
   /mods/<file>                                a zip of the folder; with --user/--password only for a logged-in session
   /feed/dedicated-server-stats.xml?code=C     a Server line and one Mod line per mod (C must match --code)
 
-python3 stubs/gameserver.py --folder DIR [--port 8766] [--user U --password P] [--code C] [--inactive FILE ...] [--game NAME]
+python3 stubs/gameserver.py --folder DIR [--port 8766] [--user U --password P] [--code C] [--inactive FILE ...]
+                            [--game NAME] [--throttle KB_PER_SECOND]
 """
 import argparse
 import hashlib
@@ -14,6 +15,7 @@ import html
 import os
 import re
 import secrets
+import time
 import zipfile
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, unquote, urlparse
@@ -52,7 +54,7 @@ def mod_hash(path):
 class Handler(BaseHTTPRequestHandler):
     def mods(self):
         folder = self.server.args.folder
-        return sorted(f for f in os.listdir(folder) if f.lower().endswith('.zip'))
+        return sorted(f for f in os.listdir(folder) if f.lower().endswith(('.zip', '.dlc')))
 
     def send(self, code, body, ctype='text/html; charset=utf-8', headers=()):
         self.send_response(code)
@@ -92,8 +94,10 @@ class Handler(BaseHTTPRequestHandler):
                 self.send_header('Content-Length', str(os.path.getsize(path)))
                 self.end_headers()
                 with open(path, 'rb') as f:
-                    for block in iter(lambda: f.read(65536), b''):
+                    for block in iter(lambda: f.read(16384), b''):
                         self.wfile.write(block)
+                        if args.throttle:
+                            time.sleep(16.0 / args.throttle)
         elif url.path == '/feed/dedicated-server-stats.xml':
             if query.get('code', [''])[0] != args.code:
                 self.send(403, b'wrong code', 'text/plain')
@@ -140,6 +144,7 @@ def main():
     p.add_argument('--code', default='stats')
     p.add_argument('--game', default='Farming Simulator 17')
     p.add_argument('--inactive', nargs='*', default=[])
+    p.add_argument('--throttle', type=float, default=0, help='download speed in KB/s, as over a slow line')
     args = p.parse_args()
     server = ThreadingHTTPServer(('127.0.0.1', args.port), Handler)
     server.args = args

@@ -33,7 +33,7 @@ namespace FS_Mod_Manager.Tests
             Settings.Reset();
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             if (Form != null && !Form.IsDisposed) Form.Close();
             Pump(null, 50);
@@ -141,9 +141,9 @@ namespace FS_Mod_Manager.Tests
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
 
         /// <summary>Raises a control's own event, as a click on a picture box does.</summary>
-        protected static void Raise(Control control, string onEvent) =>
-            control.GetType().GetMethod(onEvent, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null)
-                .Invoke(control, new object[] { EventArgs.Empty });
+        protected static void Raise(Control control, string onEvent, EventArgs args = null) =>
+            control.GetType().GetMethod(onEvent, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { (args ?? EventArgs.Empty).GetType() }, null)
+                .Invoke(control, new object[] { args ?? EventArgs.Empty });
 
         /// <summary>Chooses an item of a combo box as a user does: selection, then the commit event.</summary>
         protected static void Choose(ComboBox box, string text)
