@@ -130,6 +130,9 @@ namespace FS_Mod_Manager.Tests
             Assert.Equal(File.ReadAllBytes(Path.Combine(served, "D.zip")), File.ReadAllBytes(Path.Combine(local, "D.zip")));
             Assert.Empty(Directory.GetFiles(local, "*.incompleteDownload"));
             Assert.Equal("Download starten", Get<Button>("ServerMods_ToggleDownload_button").Text);
+            Pump(null, 1000);
+            Get<Button>("ServerMods_AutomaticSelection_button").PerformClick();
+            Assert.Equal(new string[0], ServerGrid.Rows.Cast<DataGridViewRow>().Where(r => (bool)r.Cells["Download"].Value).Select(r => r.Cells["Filename"].Value.ToString()));
         }
 
         [Fact]
