@@ -32,7 +32,11 @@ namespace FS_Mod_Manager
                         FS17Mods.LoadModDetails_ToMainForm(currentLanguage, this, Path.Combine(CurrentModFolder_comboBox.Text, filename), folderName);
                     }
                 }
-			}catch(Exception){}
+			}catch(Exception){
+				// z.B. keine modDesc.xml: der Tab bleibt leer
+				setModDetailsStoreInfo(null, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+				ModDetails_flowLayoutPanel.Controls.Clear();
+			}
 		}
 
 		private void LoadAllModsFromFolder(string SelectedModFolder){

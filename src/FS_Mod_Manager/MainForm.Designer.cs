@@ -446,7 +446,6 @@ namespace FS_Mod_Manager
             // 
             // ClearLocalModFilterTextbox_pictureBox
             // 
-            this.ClearLocalModFilterTextbox_pictureBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.ClearLocalModFilterTextbox_pictureBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ClearLocalModFilterTextbox_pictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
             this.ClearLocalModFilterTextbox_pictureBox.Location = new System.Drawing.Point(527, 1);
@@ -1074,7 +1073,6 @@ namespace FS_Mod_Manager
             // 
             // ErrorLog_ClearOwnFilterTextbox_pictureBox
             // 
-            this.ErrorLog_ClearOwnFilterTextbox_pictureBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.ErrorLog_ClearOwnFilterTextbox_pictureBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ErrorLog_ClearOwnFilterTextbox_pictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
             this.ErrorLog_ClearOwnFilterTextbox_pictureBox.Location = new System.Drawing.Point(542, 54);

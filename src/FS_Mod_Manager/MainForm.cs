@@ -496,6 +496,9 @@ namespace FS_Mod_Manager
             ServerDescription_Dataview.RowFilter = FilterExpressionServer;
             // Clears the server choice because the previous server may belong to another game.
             ServerDescription_comboBox.SelectedIndex = -1;
+            // The same for the mod folder: its mods are no longer listed.
+            CurrentModFolder_comboBox.SelectedIndex = -1;
+            CurrentModFolder_comboBox_SelectionChangeCommitted(null, null);
             // Error log rows belong to the previously selected game and are dropped on a switch.
             this.ErrorLog_Datatable.Clear();
         }

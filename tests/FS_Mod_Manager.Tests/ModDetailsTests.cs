@@ -82,18 +82,18 @@ namespace FS_Mod_Manager.Tests
         {
             string folder = Folder("mods");
             using (var zip = new Ionic.Zip.ZipFile()) { zip.AddEntry("readme.txt", "no modDesc"); zip.Save(Path.Combine(folder, "NoModDesc.zip")); }
-
-            OpenDetails("FarmingSimulator2015", folder, 1);
-            Assert.Equal("", Shown("Titel_Value_label"));
-            Assert.Null(Get<PictureBox>("ModDetails_StoreImage_pictureBox").Image);
-            Assert.Empty(Get<FlowLayoutPanel>("ModDetails_flowLayoutPanel").Controls);
-
             Mod(folder, "English.zip", null, ModDesc("<en>Plough</en><fr>Charrue</fr>"), new Dictionary<string, byte[]> { { "icon.dds", Icon } });
-            Raise(Get<PictureBox>("ReloadModFolder_pictureBox"), "OnClick");
-            Pump(() => Get<DataGridView>("LocalMods_dataGridView").Rows.Count == 2);
+
+            OpenDetails("FarmingSimulator2015", folder, 2);
             Select("English.zip");
             Assert.Equal("Plough", Shown("Titel_Value_label"));
             Assert.Equal("Deutscher Text", Shown("Beschreibung_Value_textBox"));
+
+            Select("NoModDesc.zip");
+            Assert.Equal("", Shown("Titel_Value_label"));
+            Assert.Equal("", Shown("FileName_Value_label"));
+            Assert.Null(Get<PictureBox>("ModDetails_StoreImage_pictureBox").Image);
+            Assert.True(Form.Visible);
         }
     }
 }

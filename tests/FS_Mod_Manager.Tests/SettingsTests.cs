@@ -91,7 +91,10 @@ namespace FS_Mod_Manager.Tests
         public void ServersAreAddedEditedDeletedAndFilteredByGame()
         {
             StoredFolders((FS15, Folder("f15")), (FS17, Folder("f17")));
+            Mod(Path.Combine(Work, "f17"), "A.zip", "1.0");
             Start();
+            Choose(Get<ComboBox>("SelectGame_comboBox"), FS17);
+            LoadFolder(Path.Combine(Work, "f17"), 1);
             var add = Get<Button>("AddNewServer_button");
             ErrorProvider Errors(Form d) => (ErrorProvider)d.GetType().GetField("errorProvider", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
 
@@ -124,6 +127,7 @@ namespace FS_Mod_Manager.Tests
             var servers = Get<ComboBox>("ServerDescription_comboBox");
             var folders = Get<ComboBox>("CurrentModFolder_comboBox");
             Choose(Get<ComboBox>("SelectGame_comboBox"), FS15);
+            Assert.Equal(0, Get<DataGridView>("LocalMods_dataGridView").Rows.Count);
             Assert.Equal(new[] { "Alt" }, servers.Items.Cast<object>().Select(servers.GetItemText));
             Assert.Equal(new[] { Path.Combine(Work, "f15") }, folders.Items.Cast<object>().Select(folders.GetItemText));
 

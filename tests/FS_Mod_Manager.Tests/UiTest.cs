@@ -82,10 +82,12 @@ namespace FS_Mod_Manager.Tests
             return Form;
         }
 
+        /// <summary>Closes the window and starts anew, with the settings read back from their file.</summary>
         protected void Restart()
         {
             Form.Close();
             Pump(null, 100);
+            Settings.Reload();
             Start();
         }
 
