@@ -436,11 +436,9 @@ namespace FS_Mod_Manager
             // 
             // LocalModFilter_textBox
             // 
-            this.LocalModFilter_textBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
             this.LocalModFilter_textBox.Location = new System.Drawing.Point(120, 3);
             this.LocalModFilter_textBox.Name = "LocalModFilter_textBox";
-            this.LocalModFilter_textBox.Size = new System.Drawing.Size(402, 20);
+            this.LocalModFilter_textBox.Size = new System.Drawing.Size(300, 20);
             this.LocalModFilter_textBox.TabIndex = 1;
             this.LocalModFilter_textBox.TextChanged += new System.EventHandler(this.LocalModFilter_textBox_TextChanged);
             // 
@@ -448,7 +446,7 @@ namespace FS_Mod_Manager
             // 
             this.ClearLocalModFilterTextbox_pictureBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ClearLocalModFilterTextbox_pictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.ClearLocalModFilterTextbox_pictureBox.Location = new System.Drawing.Point(527, 1);
+            this.ClearLocalModFilterTextbox_pictureBox.Location = new System.Drawing.Point(426, 1);
             this.ClearLocalModFilterTextbox_pictureBox.Name = "ClearLocalModFilterTextbox_pictureBox";
             this.ClearLocalModFilterTextbox_pictureBox.Size = new System.Drawing.Size(24, 24);
             this.ClearLocalModFilterTextbox_pictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -1063,11 +1061,9 @@ namespace FS_Mod_Manager
             // 
             // ErrorLog_ownFilter_textBox
             // 
-            this.ErrorLog_ownFilter_textBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
             this.ErrorLog_ownFilter_textBox.Location = new System.Drawing.Point(176, 56);
             this.ErrorLog_ownFilter_textBox.Name = "ErrorLog_ownFilter_textBox";
-            this.ErrorLog_ownFilter_textBox.Size = new System.Drawing.Size(360, 20);
+            this.ErrorLog_ownFilter_textBox.Size = new System.Drawing.Size(280, 20);
             this.ErrorLog_ownFilter_textBox.TabIndex = 7;
             this.ErrorLog_ownFilter_textBox.TextChanged += new System.EventHandler(this.ErrorLog_ownFilter_textBox_TextChanged);
             // 
@@ -1075,7 +1071,7 @@ namespace FS_Mod_Manager
             // 
             this.ErrorLog_ClearOwnFilterTextbox_pictureBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ErrorLog_ClearOwnFilterTextbox_pictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.ErrorLog_ClearOwnFilterTextbox_pictureBox.Location = new System.Drawing.Point(542, 54);
+            this.ErrorLog_ClearOwnFilterTextbox_pictureBox.Location = new System.Drawing.Point(462, 54);
             this.ErrorLog_ClearOwnFilterTextbox_pictureBox.Name = "ErrorLog_ClearOwnFilterTextbox_pictureBox";
             this.ErrorLog_ClearOwnFilterTextbox_pictureBox.Size = new System.Drawing.Size(24, 24);
             this.ErrorLog_ClearOwnFilterTextbox_pictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
