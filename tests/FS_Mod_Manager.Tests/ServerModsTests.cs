@@ -54,9 +54,8 @@ namespace FS_Mod_Manager.Tests
 
         void OpenServerTab(string game, string user = "", string password = "")
         {
-            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile)).FullName, "ModManager4Settings.xml"),
-                $"<FSModManagerSettings><ModFolder><IsDefault>false</IsDefault><Game>{game}</Game><ModPath>{local}</ModPath></ModFolder>" +
-                $"<Server><Game>{game}</Game><Description>Hof</Description><ServerAddress>http://127.0.0.1:{port}/mods.html</ServerAddress><UserName>{user}</UserName><Password>{password}</Password></Server></FSModManagerSettings>");
+            StoredFolders((game, local));
+            StoredServer(game, "Hof", $"http://127.0.0.1:{port}/mods.html", user, password);
             Start();
             Choose(Get<ComboBox>("SelectGame_comboBox"), game);
             LoadFolder(local, 5);

@@ -202,9 +202,8 @@ namespace FS_Mod_Manager.Tests
         {
             string folder = Folder("f17");
             StoredFolders((FS17, Folder("f15")), (FS17, folder));
-            File.WriteAllText(SettingsFile, Saved.Replace("</FSModManagerSettings>",
-                "<Server><Game>FarmingSimulator2015</Game><Description>Alt</Description><ServerAddress>http://127.0.0.1:1/mods.html</ServerAddress></Server>" +
-                "<Server><Game>FarmingSimulator2017</Game><Description>Neu</Description><ServerAddress>http://127.0.0.1:2/mods.html</ServerAddress><UserName>bob</UserName></Server></FSModManagerSettings>"));
+            StoredServer(FS15, "Alt", "http://127.0.0.1:1/mods.html");
+            StoredServer(FS17, "Neu", "http://127.0.0.1:2/mods.html", "bob");
             Start();
             Choose(Get<ComboBox>("SelectGame_comboBox"), FS17);
             Choose(Get<ComboBox>("CurrentModFolder_comboBox"), folder);

@@ -167,5 +167,10 @@ namespace FS_Mod_Manager.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
             File.WriteAllText(SettingsFile, "<FSModManagerSettings>" + string.Concat(folders.Select(f => "<ModFolder><IsDefault>false</IsDefault><Game>" + f.game + "</Game><ModPath>" + f.path + "</ModPath></ModFolder>")) + "</FSModManagerSettings>");
         }
+
+        /// <summary>Adds a server to the stored settings (after StoredFolders).</summary>
+        protected static void StoredServer(string game, string description, string address, string user = "", string password = "") =>
+            File.WriteAllText(SettingsFile, File.ReadAllText(SettingsFile).Replace("</FSModManagerSettings>",
+                $"<Server><Game>{game}</Game><Description>{description}</Description><ServerAddress>{address}</ServerAddress><UserName>{user}</UserName><Password>{password}</Password></Server></FSModManagerSettings>"));
     }
 }
