@@ -802,6 +802,8 @@ namespace FS_Mod_Manager
             // Load all errors by default after click refresh button
             ErrorLog_showAllErrors_radioButton.Checked = true;
             ErrorLog_Datagrid_filter("*");
+            // Mono sizes AllCells columns only when they are created, not for rows added later
+            ErrorLog_dataGridView.AutoResizeColumns();
 
         }
 

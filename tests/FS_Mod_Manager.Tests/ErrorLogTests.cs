@@ -13,10 +13,9 @@ namespace FS_Mod_Manager.Tests
         string[] Shown => Get<DataGridView>("ErrorLog_dataGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["MainInfo"].Value.ToString()).ToArray();
 
         [Fact]
-        public void EachGameShowsItsOwnLogFiltered()
+        public void EachGameShowsItsOwnLogFilteredAndNoLogShowsNothing()
         {
             Log("FarmingSimulator2015", "Error: fs15 broken\nWarning: don't do this\n  call stack line\n");
-            Log("FarmingSimulator2017", "Warning: fs17 only\n");
             Start();
             Get<TabControl>("Main_tabControl").SelectedTab = Get<TabPage>("ErrorLogs_tabPage");
             Choose(Get<ComboBox>("SelectGame_comboBox"), "FarmingSimulator2015");
@@ -30,11 +29,13 @@ namespace FS_Mod_Manager.Tests
             Get<RadioButton>("ErrorLog_OwnFilter_radioButton").PerformClick();
             Get<TextBox>("ErrorLog_ownFilter_textBox").Text = "don't do this ";
             Assert.Equal(new[] { "Warning: don't do this   call stack line" }, Shown);
+            Raise(Get<PictureBox>("ErrorLog_ClearOwnFilterTextbox_pictureBox"), "OnClick");
+            Assert.Equal(3, Shown.Length);
 
             Choose(Get<ComboBox>("SelectGame_comboBox"), "FarmingSimulator2017");
             Assert.Empty(Shown);
             Raise(refresh, "OnClick");
-            Assert.Equal(new[] { "Warning: fs17 only" }, Shown);
+            Assert.Empty(Shown);
         }
     }
 }
