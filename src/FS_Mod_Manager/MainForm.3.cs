@@ -97,6 +97,7 @@ namespace FS_Mod_Manager
 			LocalMods_dataGridView.DataSource = ModFolderSelected_Dataview;
 			CountedMods_label.Text = LocalMods.Rows.Count.ToString();
 			setLanguageLocalModsDatagridView_ColumnHeader();
+			LocalMods_dataGridView.AutoResizeColumns();
 		}
 
 		private void FS15_LoadModFolderProgressChanged(object sender, ProgressChangedEventArgs e){
@@ -374,6 +375,7 @@ namespace FS_Mod_Manager
 			}
 
 			setLanguageServerModsDatagridview_ColumnHeader();
+			ServerMods_dataGridView.AutoResizeColumns();
 		}
 
 		private void ImportSettings_ToolStripMenuItem_Click(object sender, EventArgs e){
