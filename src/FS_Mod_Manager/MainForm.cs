@@ -221,6 +221,7 @@ namespace FS_Mod_Manager
             ModPath_dataGridView.Columns[ColumnIdx_ModPath_IsDefault].HeaderText = resources.GetString("Datagrid_ModPath_ColumnHeader_IsDefault");
             ModPath_dataGridView.Columns[ColumnIdx_ModPath_Game].HeaderText = resources.GetString("Datagrid_ModPath_ColumnHeader_Game");
             ModPath_dataGridView.Columns[ColumnIdx_ModPath_ModPath].HeaderText = resources.GetString("Datagrid_ModPath_ColumnHeader_ModPath");
+            ModPath_dataGridView.AutoResizeColumns();
 
             int ColumnIdx_Server_Game = FSModManagerSettings_ds.Tables["Server"].Columns.IndexOf("Game");
             int ColumnIdx_Server_Description = FSModManagerSettings_ds.Tables["Server"].Columns.IndexOf("Description");
@@ -232,6 +233,7 @@ namespace FS_Mod_Manager
             ModServers_dataGridView.Columns[ColumnIdx_Server_ServerAddress].HeaderText = resources.GetString("ServerDatagridview_HeaderText_ServerAddress");
             ModServers_dataGridView.Columns[ColumnIdx_Server_UserName].HeaderText = resources.GetString("ServerDatagridview_HeaderText_UserName");
             ModServers_dataGridView.Columns[ColumnIdx_Server_Password].HeaderText = resources.GetString("ServerDatagridview_HeaderText_Password");
+            ModServers_dataGridView.AutoResizeColumns();
 
             get_ServerMods_button.Text = resources.GetString("MainForm_Server_LoadMods_Button_Text");
             MainForm_ServerDescription_label.Text = resources.GetString("MainForm_ServerDescription_Label_Text");
@@ -369,10 +371,12 @@ namespace FS_Mod_Manager
             FSModManagerSettings_Table_ModPath_FilteredList_Dataview = new DataView(FSModManagerSettings_ds.Tables["ModFolder"]);
 
             ModPath_dataGridView.DataSource = FSModManagerSettings_Table_ModPath_DataView;
+            FSModManagerSettings_Table_ModPath_DataView.ListChanged += (sender, e) => ModPath_dataGridView.AutoResizeColumns();
             // Header sorting is turned off so the grid keeps the order set by the view's Sort.
             foreach (DataGridViewColumn column in ModPath_dataGridView.Columns)
                 column.SortMode = DataGridViewColumnSortMode.NotSortable;
             ModServers_dataGridView.DataSource = FSModManagerSettings_Table_Server_DataView;
+            FSModManagerSettings_Table_Server_DataView.ListChanged += (sender, e) => ModServers_dataGridView.AutoResizeColumns();
             CurrentModFolder_comboBox.DataSource = FSModManagerSettings_Table_ModPath_FilteredList_Dataview;
             
             CurrentModFolder_comboBox.DisplayMember = "ModPath";
