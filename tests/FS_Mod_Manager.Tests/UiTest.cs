@@ -26,7 +26,8 @@ namespace FS_Mod_Manager.Tests
         protected UiTest()
         {
             Assert.EndsWith("fsmm-test-home", Home);
-            foreach (string dir in new[] { Path.Combine(Home, "My Games"), Path.Combine(Home, ".config", "FS Mod Manager"), Path.Combine(Home, "work") })
+            // .mono holds the last folder of Mono's file dialogs, which may be gone by the next run.
+            foreach (string dir in new[] { Path.Combine(Home, "My Games"), Path.Combine(Home, ".config", "FS Mod Manager"), Path.Combine(Home, "work"), Path.Combine(Home, ".mono") })
                 if (Directory.Exists(dir)) Directory.Delete(dir, true);
             Work = Directory.CreateDirectory(Path.Combine(Home, "work")).FullName;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
