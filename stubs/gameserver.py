@@ -128,9 +128,9 @@ class Handler(BaseHTTPRequestHandler):
         for f in self.mods():
             path = os.path.join(args.folder, f)
             info = mod_info(path)
-            lines.append('<Mod name="%s" author="%s" version="%s" hash="%s">%s</Mod>' % (
+            lines.append('<Mod name="%s" author="%s" version="%s" size="%.2f MB" hash="%s">%s</Mod>' % (
                 html.escape(os.path.splitext(f)[0]), html.escape(info['author']), html.escape(info['version']),
-                mod_hash(path), html.escape(info['title'])))
+                os.path.getsize(path) / 1024.0 / 1024.0, mod_hash(path), html.escape(info['title'])))
         lines += ['</Mods>', '</Server>']
         return '\n'.join(lines) + '\n'
 

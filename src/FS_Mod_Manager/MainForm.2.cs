@@ -7,6 +7,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using FS_Mod_Manager.MyLanguages;
 using FS_Mod_Manager.classes;
@@ -84,7 +85,7 @@ namespace FS_Mod_Manager
 
         private void ErrorLog_showAllErrors_radioButton_CheckedChanged(object sender, EventArgs e)
         {
-            ErrorLog_Datagrid_filter("*");
+            ErrorLog_Datagrid_filter(string.Empty);
         }
 
         private void ErrorLog_onlyL10n_radioButton_CheckedChanged(object sender, EventArgs e)
@@ -136,9 +137,10 @@ namespace FS_Mod_Manager
         private void ErrorLog_Datagrid_filter(string filter_text)
         {
             // The text is wrapped in % so the filter matches anywhere in MainInfo. Single quotes
-            // are doubled so text such as don't cannot end the literal. Null is treated as empty,
-            // which matches every row.
-            ErrorLog_Dataview.RowFilter = string.Format($"MainInfo Like '%" + (filter_text ?? string.Empty).Replace("'", "''") + "%'");
+            // are doubled so text such as don't cannot end the literal, and brackets and wildcards
+            // are put in brackets so they match themselves. Null is treated as empty, which
+            // matches every row.
+            ErrorLog_Dataview.RowFilter = "MainInfo Like '%" + Regex.Replace(filter_text ?? string.Empty, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
         }
 
         private void ErrorLog_ClearOwnFilterTextbox_pictureBox_Click(object sender, EventArgs e)
@@ -324,6 +326,7 @@ namespace FS_Mod_Manager
 
             AddModFolderForm GameSelectorForm = new AddModFolderForm(this.Games_list, L10n_LS.GetString("AddModFolderForm_OKButtonText"), L10n_LS.GetString("AddModFolderForm_CancelButtonText"), L10n_LS.GetString("AddModFolderForm_SelectGameLabel"));
             GameSelectorForm.ShowDialog();
+            GameSelectorForm.Dispose();
 
             if (string.IsNullOrEmpty(GameSelectorForm.GetSelectedGame))
             {
@@ -335,6 +338,7 @@ namespace FS_Mod_Manager
             }
 
             Dialog.ShowDialog();
+            Dialog.Dispose();
             if (string.IsNullOrEmpty(Dialog.SelectedPath))
             {
                 return;
@@ -801,7 +805,7 @@ namespace FS_Mod_Manager
 
             // Load all errors by default after click refresh button
             ErrorLog_showAllErrors_radioButton.Checked = true;
-            ErrorLog_Datagrid_filter("*");
+            ErrorLog_Datagrid_filter(string.Empty);
             // Mono sizes AllCells columns only when they are created, not for rows added later
             ErrorLog_dataGridView.AutoResizeColumns();
 

@@ -166,7 +166,8 @@ namespace FS_Mod_Manager
 				client.CancelAsync();
 
 			}else{
-				StartedDownloadStopWach .Start();
+				StartedDownloadStopWach.Restart();
+				TotalDownloadSize = total_downloaded_Bytes = 0;
 				ServerAndModInfo_ds = new DataSet();
 				DataTable ServerInfos_table = new DataTable("DownloadInfos");
 						ServerInfos_table.Columns.Add("ServerAddress");
@@ -234,7 +235,7 @@ namespace FS_Mod_Manager
 				if(!string.IsNullOrEmpty(ServerUsername) && !string.IsNullOrEmpty(ServerPassword)){
 
 							downloadUrl = ServerAddress.Replace(".html", "")  + "/" + ModFile;
-							loginUrl = ServerAddress + String.Format("?&lang=de&login=&username={0}&password={1}", ServerUsername, ServerPassword);
+							loginUrl = ServerAddress + String.Format("?&lang=de&login=&username={0}&password={1}", Uri.EscapeDataString(ServerUsername), Uri.EscapeDataString(ServerPassword));
 
 
 							CookieContainer cookies = new CookieContainer();
@@ -252,7 +253,9 @@ namespace FS_Mod_Manager
 					downloadUrl = ServerAddress.Remove(ServerAddress.Length - 5) + "/" + ModFile;
 					client.DownloadFileAsync(new Uri(downloadUrl), filePathToSave);
 				}
-			}catch(Exception){
+			}catch(Exception ex){
+				// z.B. Login fehlgeschlagen: wie ein fehlgeschlagener Download beenden
+				DownloadFileCompleted(this, new AsyncCompletedEventArgs(ex, false, null));
 			}
 		}
 
@@ -285,8 +288,11 @@ namespace FS_Mod_Manager
 			double byteSpeed = total_downloaded_Bytes / StartedDownloadStopWach.ElapsedMilliseconds;
 			double estimatedTimeInMilliSec =  ((100- total_percentage) * StartedDownloadStopWach.ElapsedMilliseconds) / total_percentage;
 
-			TimeSpan FormatedTime = TimeSpan.FromMilliseconds(estimatedTimeInMilliSec);
-			estimationDownloadTime_label.Text = FormatedTime.ToString(@"hh\:mm\:ss");
+			// Ohne empfangene Bytes oder ohne Gesamtgröße (0.00 MB) gibt es noch keine Schätzung
+			if(total_percentage > 0 && !double.IsInfinity(total_percentage)){
+				TimeSpan FormatedTime = TimeSpan.FromMilliseconds(estimatedTimeInMilliSec);
+				estimationDownloadTime_label.Text = FormatedTime.ToString(@"hh\:mm\:ss");
+			}
 		}
 
 		private void DownloadFileCompleted(Object sender, AsyncCompletedEventArgs e){
@@ -295,7 +301,7 @@ namespace FS_Mod_Manager
 			resources = FS_Mod_Manager.MyLanguages.MyLanguage.ResourceManager.GetResourceSet(
 								new System.Globalization.CultureInfo(currentLanguage), true, true);
 
-			if (e.Cancelled == true){
+			if (e.Cancelled == true || e.Error != null){
 
 				if(File.Exists(currentFile)){
 					File.Delete(currentFile);
@@ -310,7 +316,7 @@ namespace FS_Mod_Manager
 				estimationDownloadTime_label.Text = "...";
 				ServerMods_allMods_progressBar.Value = 0;
 				ServerMods_CurrentFile_progressBar.Value = 0;
-				ServerMods_currentModFileDownload_label.Text = string.Empty;
+				ServerMods_currentModFileDownload_label.Text = e.Error != null ? e.Error.Message : string.Empty;
 
 				ServerMods_ToggleDownload_button.Text = resources.GetString("Toggle_DownloadButton_StartDownload");
 				ServerMods_ToggleDownload_button.Image = Properties.Resources.Download;
@@ -387,7 +393,7 @@ namespace FS_Mod_Manager
 				openFileDialog1.Title = "ModManager4Settings.xml";
 				openFileDialog1.Filter = "XML (*.xml)|*.xml";
 				openFileDialog1.Multiselect = false;
-				openFileDialog1.InitialDirectory = Environment.SpecialFolder.Desktop.ToString();
+				openFileDialog1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 
 			DialogResult result = openFileDialog1.ShowDialog();
 			if (result == DialogResult.OK){

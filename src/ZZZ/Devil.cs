@@ -16,33 +16,39 @@ namespace ZZZ
             // bind the our new image name..
             Il.ilBindImage(imageName);
 
-            // load the image from the byte array..
-            Il.ilLoadL(Il.IL_DDS, DDSData, DDSData.Length);
+            try
+            {
+                // load the image from the byte array..
+                Il.ilLoadL(Il.IL_DDS, DDSData, DDSData.Length);
 
-            int width = Il.ilGetInteger(Il.IL_IMAGE_WIDTH);
-            int height = Il.ilGetInteger(Il.IL_IMAGE_HEIGHT);
-            Rectangle cloneRect = new Rectangle(0, 0, width, height);
+                int width = Il.ilGetInteger(Il.IL_IMAGE_WIDTH);
+                int height = Il.ilGetInteger(Il.IL_IMAGE_HEIGHT);
+                Rectangle cloneRect = new Rectangle(0, 0, width, height);
 
-            ///
-            /// legt fest welches Pixelformat das ZIEL-BMP bekommen soll
-            /// 
-            Il.ilConvertImage(Il.IL_BGRA, Il.IL_UNSIGNED_BYTE);
+                ///
+                /// legt fest welches Pixelformat das ZIEL-BMP bekommen soll
+                /// 
+                Il.ilConvertImage(Il.IL_BGRA, Il.IL_UNSIGNED_BYTE);
 
-            Bitmap bmp = new Bitmap(width, height);
-            BitmapData bmp_data = bmp.LockBits(cloneRect, ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
+                Bitmap bmp = new Bitmap(width, height);
+                BitmapData bmp_data = bmp.LockBits(cloneRect, ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
             
-            // copy pixel data directly from DevIL image buffer into bitmap image buffer
-            Il.ilCopyPixels(0, 0, 0, // image begin offsets
-                Il.ilGetInteger(Il.IL_IMAGE_WIDTH),
-                Il.ilGetInteger(Il.IL_IMAGE_HEIGHT),
-                1, // depth always 1
-                Il.IL_BGRA, Il.IL_UNSIGNED_BYTE,
-                bmp_data.Scan0);
+                // copy pixel data directly from DevIL image buffer into bitmap image buffer
+                Il.ilCopyPixels(0, 0, 0, // image begin offsets
+                    Il.ilGetInteger(Il.IL_IMAGE_WIDTH),
+                    Il.ilGetInteger(Il.IL_IMAGE_HEIGHT),
+                    1, // depth always 1
+                    Il.IL_BGRA, Il.IL_UNSIGNED_BYTE,
+                    bmp_data.Scan0);
 
-            /// We're done with the image, so let's unbind the image btw It löscht auch den image..!!!
-            Il.ilDeleteImages(1, ref imageName);
-            bmp.UnlockBits(bmp_data);            
-            return bmp;
+                bmp.UnlockBits(bmp_data);            
+                return bmp;
+            }
+            finally
+            {
+                /// We're done with the image, so let's unbind the image btw It löscht auch den image..!!!
+                Il.ilDeleteImages(1, ref imageName);
+            }
         }
     }
 }

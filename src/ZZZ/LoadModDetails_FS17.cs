@@ -55,7 +55,7 @@ namespace ZZZ
                     dsMod.ReadXml(stream);
                 }                
             }catch(Exception e){
-
+                throw new Exception("Fehler beim Laden der modDesc.xml", e);
             }
             string iconFile = string.Empty;
             iconFile = dsMod.Tables["moddesc"].Rows[0]["iconFilename"].ToString();
@@ -302,7 +302,7 @@ namespace ZZZ
                 string URLandPass = string.Empty;
                 if (!(string.IsNullOrEmpty(Benutzer)) || !(string.IsNullOrEmpty(Passwort)))
                 {
-                    URLandPass = Server_Adresse + string.Format("?&lang=de&login=&username={0}&password={1}", Benutzer, Passwort);
+                    URLandPass = Server_Adresse + string.Format("?&lang=de&login=&username={0}&password={1}", Uri.EscapeDataString(Benutzer), Uri.EscapeDataString(Passwort));
                 }else{
                     URLandPass = Server_Adresse;
                 }
@@ -423,83 +423,90 @@ namespace ZZZ
             set.Tables.Add(table_server);
             set.Tables.Add(table_mods);
 
-            using (WebClient client = new WebClient())
-              {
-                    stream = client.OpenRead(URL) as System.IO.Stream;
-                  using (StreamReader reader = new StreamReader(stream))
+            try
+            {
+                using (WebClient client = new WebClient())
                   {
-                      while (!reader.EndOfStream)
+                        stream = client.OpenRead(URL) as System.IO.Stream;
+                      using (StreamReader reader = new StreamReader(stream))
                       {
-                          line = reader.ReadLine();
-                          totalcontent = totalcontent + line;
-                          if (line.Contains("<Server"))
+                          while (!reader.EndOfStream)
                           {
-                              Regex game = new Regex(@"(?<=\bgame="")[^""]*");
-                              Match gameV = game.Match(line);
-                              string gameX = gameV.Value;
+                              line = reader.ReadLine();
+                              totalcontent = totalcontent + line;
+                              if (line.Contains("<Server"))
+                              {
+                                  Regex game = new Regex(@"(?<=\bgame="")[^""]*");
+                                  Match gameV = game.Match(line);
+                                  string gameX = gameV.Value;
 
-                              Regex version = new Regex(@"(?<=\bversion="")[^""]*");
-                              Match versionV = version.Match(line);
-                              string versionX = versionV.Value;
+                                  Regex version = new Regex(@"(?<=\bversion="")[^""]*");
+                                  Match versionV = version.Match(line);
+                                  string versionX = versionV.Value;
 
-                              Regex server = new Regex(@"(?<=\bserver="")[^""]*");
-                              Match serverV = server.Match(line);
-                              string serverX = serverV.Value;
+                                  Regex server = new Regex(@"(?<=\bserver="")[^""]*");
+                                  Match serverV = server.Match(line);
+                                  string serverX = serverV.Value;
 
-                              Regex name = new Regex(@"(?<=\bname="")[^""]*");
-                              Match nameV = name.Match(line);
-                              string nameX = nameV.Value;
+                                  Regex name = new Regex(@"(?<=\bname="")[^""]*");
+                                  Match nameV = name.Match(line);
+                                  string nameX = nameV.Value;
                               
-                              Regex map = new Regex(@"(?<=\bmapName="")[^""]*");
-                              Match mapV = map.Match(line);
-                              string mapX = mapV.Value;
+                                  Regex map = new Regex(@"(?<=\bmapName="")[^""]*");
+                                  Match mapV = map.Match(line);
+                                  string mapX = mapV.Value;
 
-                              DataRow dr = table_server.NewRow();
-                              dr["Game"] = gameX;
-                              dr["Version"] = versionX;
-                              dr["Server"] = serverX;
-                              dr["Name"] = nameX;
-                              dr["MapName"] = mapX;
-                              table_server.Rows.Add(dr);
-                          }
-                          //mod
-                          if (line.ToLower().Contains("mod name"))
-                          {
-                              Regex name = new Regex(@"(?<=\bname="")[^""]*");
-                              Match nameV = name.Match(line);
-                              string nameX = nameV.Value;
+                                  DataRow dr = table_server.NewRow();
+                                  dr["Game"] = gameX;
+                                  dr["Version"] = versionX;
+                                  dr["Server"] = serverX;
+                                  dr["Name"] = nameX;
+                                  dr["MapName"] = mapX;
+                                  table_server.Rows.Add(dr);
+                              }
+                              //mod
+                              if (line.ToLower().Contains("mod name"))
+                              {
+                                  Regex name = new Regex(@"(?<=\bname="")[^""]*");
+                                  Match nameV = name.Match(line);
+                                  string nameX = nameV.Value;
 
-                              Regex author = new Regex(@"(?<=\bauthor="")[^""]*");
-                              Match authorV = author.Match(line);
-                              string authorX = authorV.Value;
+                                  Regex author = new Regex(@"(?<=\bauthor="")[^""]*");
+                                  Match authorV = author.Match(line);
+                                  string authorX = authorV.Value;
 
-                              Regex version = new Regex(@"(?<=\bversion="")[^""]*");
-                              Match versionV = version.Match(line);
-                              string versionX = versionV.Value;
+                                  Regex version = new Regex(@"(?<=\bversion="")[^""]*");
+                                  Match versionV = version.Match(line);
+                                  string versionX = versionV.Value;
 
-                              Regex size = new Regex(@"(?<=\bsize="")[^""]*");
-                              Match sizeV = version.Match(line);
-                              string sizeX = string.Empty;
+                                  Regex size = new Regex(@"(?<=\bsize="")[^""]*");
+                                  Match sizeV = size.Match(line);
+                                  string sizeX = sizeV.Value;
 
-                              Regex hash = new Regex(@"(?<=\bhash="")[^""]*");
-                              Match hashV = hash.Match(line);
-                              string hashX = hashV.Value;
+                                  Regex hash = new Regex(@"(?<=\bhash="")[^""]*");
+                                  Match hashV = hash.Match(line);
+                                  string hashX = hashV.Value;
 
-                              DataRow dr = table_mods.NewRow();
-                              dr["Download"] = false;
-                              dr["Name"] = nameX;
-                              dr["Version"] = versionX;
-                              dr["Author"] = authorX;
-                              dr["Filename"] = string.Empty;
-                              dr["Size"] = sizeX;
-                              dr["Issues"] = string.Empty;
-                              dr["Active"] = string.Empty;
-                              dr["Hash"] = hashX;
-                              table_mods.Rows.Add(dr);
-                          }
-                        }//read lines
-                    }//usingstreamreader
-              }//client
+                                  DataRow dr = table_mods.NewRow();
+                                  dr["Download"] = false;
+                                  dr["Name"] = nameX;
+                                  dr["Version"] = versionX;
+                                  dr["Author"] = authorX;
+                                  dr["Filename"] = string.Empty;
+                                  dr["Size"] = sizeX;
+                                  dr["Issues"] = string.Empty;
+                                  dr["Active"] = string.Empty;
+                                  dr["Hash"] = hashX;
+                                  table_mods.Rows.Add(dr);
+                              }
+                            }//read lines
+                        }//usingstreamreader
+                  }//client
+            }
+            catch (WebException)
+            {
+                //Server nicht verfügbar, falscher Code etc.
+            }
             return set;
         }
     }
@@ -671,6 +678,11 @@ namespace ZZZ
             IEnumerable<FileInfo> listFiles = new DirectoryInfo(_modDirectory).GetFiles().Where(x => x.Extension.ToLowerInvariant() == ".zip" || x.Extension.ToLowerInvariant() == ".deactivated");
             foreach (FileInfo file in listFiles)
             {                
+                if (_worker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 try
                 {
                     modFilename = file.Name;

@@ -88,6 +88,11 @@ namespace FS_Mod_Manager.Tests
             Get<Button>("get_ServerMods_button").PerformClick();
             Assert.Equal(new[] { "A", "B", "D", "E", "G", "pdlc_pack" }, Column(ServerGrid, "Name"));
             Assert.Equal(new[] { "1.0", "2.0", "1.0", "1.0", "1.0", "1.0" }, Column(ServerGrid, "Version"));
+            Assert.Equal(Enumerable.Repeat("0.00 MB", 6), Column(ServerGrid, "Size"));
+
+            Get<TextBox>("ServerModAddress_textBox").Text = $"http://127.0.0.1:{port}/feed/dedicated-server-stats.xml?code=wrong";
+            Get<Button>("get_ServerMods_button").PerformClick();
+            Assert.Equal(0, ServerGrid.Rows.Count);
         }
 
         [Fact]
@@ -132,6 +137,31 @@ namespace FS_Mod_Manager.Tests
             Pump(null, 1000);
             Get<Button>("ServerMods_AutomaticSelection_button").PerformClick();
             Assert.Equal(new string[0], ServerGrid.Rows.Cast<DataGridViewRow>().Where(r => (bool)r.Cells["Download"].Value).Select(r => r.Cells["Filename"].Value.ToString()));
+        }
+
+        [Theory]
+        [InlineData("", "")]
+        [InlineData("bob", "secret")]
+        public void AFailedDownloadIsReportedAndLeavesTheFolderAsItWas(string user, string password)
+        {
+            Serve(user == "" ? "" : $"--user {user} --password {password}");
+            OpenServerTab("FarmingSimulator2017", user, password);
+            Get<Button>("get_ServerMods_button").PerformClick();
+            Get<Button>("ServerMods_AutomaticSelection_button").PerformClick();
+            byte[] localB = File.ReadAllBytes(Path.Combine(local, "B.zip"));
+            server.Kill();
+            server.WaitForExit();
+            var toggle = Get<Button>("ServerMods_ToggleDownload_button");
+
+            toggle.PerformClick();
+
+            Pump(() => toggle.Text == "Download starten");
+            Pump(() => Get<PictureBox>("ReloadModFolder_pictureBox").Enabled);
+            Assert.NotEqual("Download abgeschlossen", Get<Label>("ServerMods_currentModFileDownload_label").Text);
+            Assert.NotEmpty(Get<Label>("ServerMods_currentModFileDownload_label").Text);
+            Assert.Equal(localB, File.ReadAllBytes(Path.Combine(local, "B.zip")));
+            Assert.False(File.Exists(Path.Combine(local, "D.zip")));
+            Assert.Empty(Directory.GetFiles(local, "*.incompleteDownload"));
         }
 
         [Fact]
