@@ -51,6 +51,11 @@ def mod_hash(path):
     return md5.hexdigest()
 
 
+def mod_size(path):
+    """The file's size as the mods page and the stats feed show it, e.g. "12.50 MB"."""
+    return '%.2f MB' % (os.path.getsize(path) / 1024.0 / 1024.0)
+
+
 class Handler(BaseHTTPRequestHandler):
     def mods(self):
         folder = self.server.args.folder
@@ -113,10 +118,9 @@ class Handler(BaseHTTPRequestHandler):
             path = os.path.join(self.server.args.folder, f)
             info = mod_info(path)
             link = '<a title="%s" href="mods/%s">%s</a>' % (html.escape(f), html.escape(f), html.escape(f))
-            size = '%.2f MB' % (os.path.getsize(path) / 1024.0 / 1024.0)
             active = 'no' if f in self.server.args.inactive else 'yes'
             rows.append(cell([html.escape(info['title']), html.escape(info['version']), html.escape(info['author']),
-                              link, size, '', active, mod_hash(path), '']))
+                              link, mod_size(path), '', active, mod_hash(path), '']))
         rows.append(cell([''] * 9))
         return '<html><body><table>\n%s</table></body></html>\n' % ''.join(rows)
 
@@ -128,9 +132,9 @@ class Handler(BaseHTTPRequestHandler):
         for f in self.mods():
             path = os.path.join(args.folder, f)
             info = mod_info(path)
-            lines.append('<Mod name="%s" author="%s" version="%s" size="%.2f MB" hash="%s">%s</Mod>' % (
+            lines.append('<Mod name="%s" author="%s" version="%s" size="%s" hash="%s">%s</Mod>' % (
                 html.escape(os.path.splitext(f)[0]), html.escape(info['author']), html.escape(info['version']),
-                os.path.getsize(path) / 1024.0 / 1024.0, mod_hash(path), html.escape(info['title'])))
+                mod_size(path), mod_hash(path), html.escape(info['title'])))
         lines += ['</Mods>', '</Server>']
         return '\n'.join(lines) + '\n'
 
