@@ -428,8 +428,6 @@ namespace FS_Mod_Manager
         /// </summary>
         private void LocalMods_dataGridView_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            DataTable BaseMods_dataTable = new DataTable();
-            BaseMods_dataTable = (DataTable)ServerMods_dataGridView.DataSource;
             if (ServerMods_dataGridView.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 string modzipfilename = LocalMods_dataGridView.Rows[e.RowIndex].Cells[1].Value.ToString();
@@ -442,7 +440,7 @@ namespace FS_Mod_Manager
 
                 DataView mybasemoddata = new DataView((DataTable)ServerMods_dataGridView.DataSource);
 
-                int? index_searched_row_server = mybasemoddata.ToTable(false, "Filename").AsEnumerable().Select(row => row.Field<string>("Filename")).ToList().FindIndex(s => s == modzipfilename);
+                int index_searched_row_server = mybasemoddata.ToTable(false, "Filename").AsEnumerable().Select(row => row.Field<string>("Filename")).ToList().FindIndex(s => s == modzipfilename);
                 bool Modfoundonserver = false;
 
                 if (index_searched_row_server != -1)
@@ -452,7 +450,7 @@ namespace FS_Mod_Manager
 
                     // Column 2 of the server table is its version, the same column the server grid
                     // paints from.
-                    string versionfromserver = ((DataTable)ServerMods_dataGridView.DataSource).Rows[(int)index_searched_row_server][2].ToString();
+                    string versionfromserver = ((DataTable)ServerMods_dataGridView.DataSource).Rows[index_searched_row_server][2].ToString();
 
                     if (modhasVersion == versionfromserver)
                     {
@@ -587,7 +585,7 @@ namespace FS_Mod_Manager
 
                     // The same row index is used in ModFolderSelected_Dataview and in the local
                     // grid source. Both must list the add-ons in the same order.
-                    int? row_index = new DataView(ModFolderSelected_Dataview.ToTable()).ToTable(false, "Name").AsEnumerable().Select(row => row.Field<string>("Name")).ToList().FindIndex(s => s == filename);
+                    int row_index = new DataView(ModFolderSelected_Dataview.ToTable()).ToTable(false, "Name").AsEnumerable().Select(row => row.Field<string>("Name")).ToList().FindIndex(s => s == filename);
 
                     if (row_index == -1 && isActive)
                     {
@@ -599,8 +597,8 @@ namespace FS_Mod_Manager
                     }
                     else
                     {
-                        string filenameversion_from_local = ModFolderSelected_Dataview.ToTable().Rows[(int)row_index]["Version"].ToString();
-                        string filenamesize_from_local = ((DataView)LocalMods_dataGridView.DataSource).ToTable().Rows[(int)row_index]["Size"].ToString();
+                        string filenameversion_from_local = ModFolderSelected_Dataview.ToTable().Rows[row_index]["Version"].ToString();
+                        string filenamesize_from_local = ((DataView)LocalMods_dataGridView.DataSource).ToTable().Rows[row_index]["Size"].ToString();
 
                         // Version and size are compared joined together, so a change in either one
                         // marks the add-on for download. Example: "1.0"+"12,5" against

@@ -76,11 +76,6 @@ namespace FS_Mod_Manager
 
 		private void FS15_updateReturnedValues(object sender, ZZZ.FS15_ReturnValuesEventArgs e){
 
-			var val1 = e.Value1;
-			var val2 = e.Value2;
-			var val3 = e.Value3;
-			var val4 = e.TotalPercent;
-
 			if(LocalMods_dataGridView.InvokeRequired){
 
 				MethodInvoker del = delegate{
@@ -101,14 +96,12 @@ namespace FS_Mod_Manager
 		}
 
 		private void FS15_LoadModFolderProgressChanged(object sender, ProgressChangedEventArgs e){
-			int val = e.ProgressPercentage;
-			LoadLocalMods_progressBar.Value = val;
+			LoadLocalMods_progressBar.Value = e.ProgressPercentage;
 		}
 
 		private void FS15_LoadModFolderCompleted(object sender, RunWorkerCompletedEventArgs e){
 
-			BackgroundWorker FS15_LoadModFolderProgressChangedWorker = sender as BackgroundWorker;
-				FS15_LoadModFolderProgressChangedWorker.Dispose();
+			((BackgroundWorker)sender).Dispose();
 
 			LocalMods_dataGridView.Refresh();
 			ServerMods_dataGridView.Refresh();
@@ -120,11 +113,6 @@ namespace FS_Mod_Manager
 
         private void FS17_updateReturnedValues(object sender, ZZZ.FS17_ReturnValuesEventArgs e)
         {
-
-            var val1 = e.Value1;
-            var val2 = e.Value2;
-            var val3 = e.Value3;
-            var val4 = e.TotalPercent;
 
             if (LocalMods_dataGridView.InvokeRequired)
             {
@@ -138,15 +126,13 @@ namespace FS_Mod_Manager
 
         private void FS17_LoadModFolderProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            int val = e.ProgressPercentage;
-            LoadLocalMods_progressBar.Value = val;
+            LoadLocalMods_progressBar.Value = e.ProgressPercentage;
         }
 
         private void FS17_LoadModFolderCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
 
-            BackgroundWorker FS17_LoadModFolderProgressChangedWorker = sender as BackgroundWorker;
-            FS17_LoadModFolderProgressChangedWorker.Dispose();
+            ((BackgroundWorker)sender).Dispose();
 
             LocalMods_dataGridView.Refresh();
             ServerMods_dataGridView.Refresh();
@@ -269,13 +255,9 @@ namespace FS_Mod_Manager
 
 		void DownloadProgressChanged(Object sender, DownloadProgressChangedEventArgs e){
 
-			double receive = double.Parse (e.BytesReceived.ToString());
-			double total = double.Parse (e.TotalBytesToReceive.ToString());
-			double percentage = receive / total * 100;
+			double receive = e.BytesReceived;
 
 			ServerMods_CurrentFile_progressBar.Value = e.ProgressPercentage;
-
-			int v = int.Parse(Math.Truncate(percentage).ToString());
 
 			total_downloaded_Bytes += (receive - temp_bytes_from_download);
 			double total_percentage = ((total_downloaded_Bytes) / ((TotalDownloadSize * 1024d) * 1024d)) * 100;
@@ -415,12 +397,12 @@ namespace FS_Mod_Manager
 		}
 
 		private void ExportSettings_ToolStripMenuItem_Click(object sender, EventArgs e){
-			FolderBrowserDialog openFileDialog1 = new FolderBrowserDialog();
+			FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog();
 
-			DialogResult result = openFileDialog1.ShowDialog();
+			DialogResult result = folderBrowserDialog1.ShowDialog();
 			if (result == DialogResult.OK){
 				if(File.Exists(FSModManagerSettings_xmlPath)){
-					System.IO.File.Copy(FSModManagerSettings_xmlPath, openFileDialog1.SelectedPath + "\\" + Path.GetFileName(FSModManagerSettings_xmlPath), true);
+					System.IO.File.Copy(FSModManagerSettings_xmlPath, folderBrowserDialog1.SelectedPath + "\\" + Path.GetFileName(FSModManagerSettings_xmlPath), true);
 				}
 			}
 		}

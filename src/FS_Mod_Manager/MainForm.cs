@@ -26,8 +26,8 @@ namespace FS_Mod_Manager
         private ZZZ.WebClientEx webex;
         private WebClient client;
         private List<string> Games_list = new List<string>();
-        private string FSModManagerSettingsFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString() + @"\FS Mod Manager";
-        private string FSModManagerSettings_xmlPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString() + @"\FS Mod Manager\ModManager4Settings.xml";
+        private string FSModManagerSettingsFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\FS Mod Manager";
+        private string FSModManagerSettings_xmlPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\FS Mod Manager\ModManager4Settings.xml";
         private ZZZ.LoadModDetails_FS15 FS15Mods = new ZZZ.LoadModDetails_FS15();
         private ZZZ.LoadModDetails_FS17 FS17Mods = new ZZZ.LoadModDetails_FS17();
         private String currentFile = String.Empty;
