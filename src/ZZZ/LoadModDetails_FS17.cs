@@ -40,46 +40,41 @@ namespace ZZZ
         /// <param name="ModPath">Pfad zum Mod</param>
         public void LoadModDetails_ToMainForm(string SelectLanguage, MainForm mf, string ModPath, string Hash)
         {
-            string msFilename = ModPath;
-            
-            
-            FileInfo fi = new FileInfo(msFilename);//Pfad zum Mod 
-            string lang = SelectLanguage.ToString();
+            FileInfo fi = new FileInfo(ModPath);//Pfad zum Mod 
             //modDesc.xml laden
             DataSet dsMod = new DataSet("MyDataSet");//Initialisierung modDesc.xml
 
             try
             {
-                using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(StaticElements.GetModXML(msFilename, "moddesc.xml") ?? ""), false))
+                using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(StaticElements.GetModXML(ModPath, "moddesc.xml") ?? ""), false))
                 {
                     dsMod.ReadXml(stream);
                 }                
             }catch(Exception e){
                 throw new Exception("Fehler beim Laden der modDesc.xml", e);
             }
-            string iconFile = string.Empty;
-            iconFile = dsMod.Tables["moddesc"].Rows[0]["iconFilename"].ToString();
+            string iconFile = dsMod.Tables["moddesc"].Rows[0]["iconFilename"].ToString();
             /// das Icon aus dem Zip extrahieren
-            byte[] v=getZipEntry_as_Byte(msFilename, iconFile);
+            byte[] iconData=getZipEntry_as_Byte(ModPath, iconFile);
             Bitmap modicon = null;
-            if (v != null)
+            if (iconData != null)
             {
-                modicon = Devil.DDSDataToBMP(v);
+                modicon = Devil.DDSDataToBMP(iconData);
             }
             
             string Title = string.Empty;
             string Beschreibung = string.Empty;
             //Titel der Mod
-            if (dsMod.Tables["title"].Columns.Contains(lang))
+            if (dsMod.Tables["title"].Columns.Contains(SelectLanguage))
             {                
-                Title = dsMod.Tables["title"].Rows[0][lang].ToString();                
+                Title = dsMod.Tables["title"].Rows[0][SelectLanguage].ToString();                
             }else {
                 Title = dsMod.Tables["title"].Rows[0][0].ToString();                
             }               
             //Beschreibung der Mod
-            if (dsMod.Tables["description"].Columns.Contains(lang))
+            if (dsMod.Tables["description"].Columns.Contains(SelectLanguage))
             {                              
-                Beschreibung = dsMod.Tables["description"].Rows[0][lang].ToString();                                
+                Beschreibung = dsMod.Tables["description"].Rows[0][SelectLanguage].ToString();                                
             }else{
                 Beschreibung = dsMod.Tables["description"].Rows[0][0].ToString();                                
             }
@@ -90,13 +85,12 @@ namespace ZZZ
             string Dateiname = fi.Name;
             double DateigroesseKB = fi.Length / 1024;
             string Dateigroesse = Math.Round((DateigroesseKB / 1024), 2) + " MB";            
-            string hash = Hash;
 
             /// vorhandene User Controls löschen..!!
             mf.ModDetails_flowLayoutPanel.Controls.Clear();
 
             // UserControl MOD STORE INFO befüllen..!!
-            mf.setModDetailsStoreInfo(modicon, Title, Publisher, Version, MP_Compatibility, Beschreibung, Dateiname, Dateigroesse, hash);
+            mf.setModDetailsStoreInfo(modicon, Title, Publisher, Version, MP_Compatibility, Beschreibung, Dateiname, Dateigroesse, Hash);
 
             ///
             /// Shop Artikel Listing erstellen
@@ -111,13 +105,12 @@ namespace ZZZ
                         dsStoreItems.ReadXml(stream);
                     }
                     string iconFilename = dsStoreItems.Tables["storeData"].Rows[0]["image"].ToString();
-                    byte[] y = getZipEntry_as_Byte(msFilename, iconFilename);
+                    byte[] storeItemIconData = getZipEntry_as_Byte(ModPath, iconFilename);
                     Bitmap ModIcon = null;
-                    if (y != null)
+                    if (storeItemIconData != null)
                     {
-                        ModIcon = Devil.DDSDataToBMP(y);
+                        ModIcon = Devil.DDSDataToBMP(storeItemIconData);
                     }
-                    Bitmap ArtikelBild = ModIcon;                    
                     string Kategorie = string.Empty;
                     string Marke = string.Empty;
                     string Kaufpreis = string.Empty;
@@ -131,7 +124,7 @@ namespace ZZZ
                         Marke = dsStoreItems.Tables["storeData"].Rows[0]["brand"].ToString();
                         Marke = Marke + " - " + dsStoreItems.Tables["storeData"].Rows[0]["name"].ToString().Replace("$l10n_shopItem_", "");
                     }
-                    catch (Exception carEr)
+                    catch (Exception)
                     {
 
                     }
@@ -141,7 +134,7 @@ namespace ZZZ
                     {
                         Kaufpreis = dsStoreItems.Tables["storeData"].Rows[0]["price"].ToString();
                     }
-                    catch (Exception y2)
+                    catch (Exception)
                     {
 
                     }
@@ -150,7 +143,7 @@ namespace ZZZ
                     {
                         UnterHaltskosten = dsStoreItems.Tables["storeData"].Rows[0]["dailyUpkeep"].ToString();
                     }
-                    catch (Exception ed)
+                    catch (Exception)
                     {
 
                     }
@@ -158,7 +151,7 @@ namespace ZZZ
                     try
                     {
                     }
-                    catch (Exception ed)
+                    catch (Exception)
                     {
 
                     }
@@ -167,7 +160,7 @@ namespace ZZZ
                     {
                         Kategorie = dsStoreItems.Tables["storeData"].Rows[0]["category"].ToString();
                     }
-                    catch (Exception y3)
+                    catch (Exception)
                     {
 
                     }
@@ -185,13 +178,13 @@ namespace ZZZ
                     {
 
                     }
-                    catch (Exception y8)
+                    catch (Exception)
                     {
 
                     }
 
                     // moddescUC erzeugen
-                    UC_ModDetails ModStoreItems_UserControl = new UC_ModDetails(ArtikelBild, Marke, Kaufpreis, UnterHaltskosten, MindestLeistung, Kategorie, Aufgabengebiet, VerbaubarAn);
+                    UC_ModDetails ModStoreItems_UserControl = new UC_ModDetails(ModIcon, Marke, Kaufpreis, UnterHaltskosten, MindestLeistung, Kategorie, Aufgabengebiet, VerbaubarAn);
                     
                     // moddescUC in FlowLayoutPanel des MainForm
                     mf.ModDetails_flowLayoutPanel.Controls.Add(ModStoreItems_UserControl);
@@ -215,13 +208,13 @@ namespace ZZZ
                 byte[] Icon_Array = null;
                 using (ZipFile fileInZip = new ZipFile(Path_of_ZipFile, System.Text.Encoding.ASCII))
                 {
-                    foreach (ZipEntry Images in fileInZip.Entries)
+                    foreach (ZipEntry zipEntry in fileInZip.Entries)
                     {
-                        if (Images.FileName == Path_to_ZipEntry)
+                        if (zipEntry.FileName == Path_to_ZipEntry)
                         {
                             using (MemoryStream ms = new MemoryStream())
                             {
-                                Images.Extract(ms);
+                                zipEntry.Extract(ms);
                                 Icon_Array = ms.ToArray();
                                 return Icon_Array;
                             }                            
@@ -256,9 +249,9 @@ namespace ZZZ
                     {
                         if(!textLine.StartsWith(" ")){
                             mod_name = textLine;
-                            dt.Rows.Add(rowcount, mod_name); ;
+                            dt.Rows.Add(rowcount, mod_name);
                         }else{
-                            dt.Rows.Add(rowcount,  mod_name + " " + textLine); ;
+                            dt.Rows.Add(rowcount,  mod_name + " " + textLine);
                         }
                         rowcount++;
                     }
@@ -394,7 +387,6 @@ namespace ZZZ
 
         public DataSet getServerMods_via_ServerStatsXML(string ServerURL)
         {
-            string URL = ServerURL;
             Stream stream=null;
             String line;
             string totalcontent = string.Empty;
@@ -427,7 +419,7 @@ namespace ZZZ
             {
                 using (WebClient client = new WebClient())
                   {
-                        stream = client.OpenRead(URL) as System.IO.Stream;
+                        stream = client.OpenRead(ServerURL);
                       using (StreamReader reader = new StreamReader(stream))
                       {
                           while (!reader.EndOfStream)
@@ -689,8 +681,8 @@ namespace ZZZ
                     html = StaticElements.GetModXML(_modDirectory + "\\" + file.Name, "moddesc.xml");
                     modVersion = get_Mod_attribute(html, "version", file.Name);
                     FileInfo fiMod = new FileInfo(_modDirectory + "\\" + file.Name);
-                    float dblaaa = fiMod.Length / 1024f / 1024f;
-                    modSize = dblaaa.ToString("0.00") + " MB"; 
+                    float modSizeMB = fiMod.Length / 1024f / 1024f;
+                    modSize = modSizeMB.ToString("0.00") + " MB"; 
                     hash = GetHashFromFile(fiMod.FullName);
                     local_mods.Rows.Add(new Object[] { false, file.Name, modVersion, modSize, hash });                               
                     _worker.ReportProgress(rowNumber++);
