@@ -171,16 +171,15 @@ namespace FS_Mod_Manager
 
         private bool hasServerDescription()
         {
-            // hasValue is true when the description is empty. The method returns true only when
-            // text is present.
-            bool hasValue = string.IsNullOrEmpty(ServerDescription_textBox.Text);
+            // The method returns true only when text is present.
+            bool isEmpty = string.IsNullOrEmpty(ServerDescription_textBox.Text);
 
-            if (hasValue)
+            if (isEmpty)
                 errorProvider.SetError(ServerDescription_textBox, "???");
             else
                 errorProvider.SetError(ServerDescription_textBox, "");
 
-            return hasValue == false;
+            return isEmpty == false;
         }
 
 
