@@ -191,10 +191,6 @@ namespace FS_Mod_Manager
 		public void start_download(DataSet _serverAndModInfos_ds){
 
 			try{
-				string LastCurrentModPath = string.Empty;
-
-				DateTime effective_start = DateTime.Now;
-
 				string ServerAddress = _serverAndModInfos_ds.Tables["DownloadInfos"].Rows[0]["ServerAddress"].ToString();
 				string ServerUsername = _serverAndModInfos_ds.Tables["DownloadInfos"].Rows[0]["UserName"].ToString();
 				string ServerPassword = _serverAndModInfos_ds.Tables["DownloadInfos"].Rows[0]["Password"].ToString();
@@ -267,7 +263,6 @@ namespace FS_Mod_Manager
  			}catch(Exception){}
 			temp_bytes_from_download = receive;
 
-			double byteSpeed = total_downloaded_Bytes / StartedDownloadStopWach.ElapsedMilliseconds;
 			double estimatedTimeInMilliSec =  ((100- total_percentage) * StartedDownloadStopWach.ElapsedMilliseconds) / total_percentage;
 
 			// Ohne empfangene Bytes oder ohne Gesamtgröße (0.00 MB) gibt es noch keine Schätzung

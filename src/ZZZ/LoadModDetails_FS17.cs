@@ -169,7 +169,7 @@ namespace ZZZ
                     {                        
                         Aufgabengebiet = string.Join("; ",dsStoreItems.Tables["specs"].AsEnumerable().Select(r => r.Field<string>("fillTypes")).ToArray());
                     }
-                    catch (Exception e)
+                    catch (Exception)
                     {
 
                     }
@@ -259,7 +259,7 @@ namespace ZZZ
                     sr.Close();
                     return dt;
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     throw;
                 }
@@ -373,7 +373,7 @@ namespace ZZZ
                         RowHeader = false;
                     } }
                 }
-            catch (Exception e)
+            catch (Exception)
             {
                 //Server nicht verfügbar etc.
             }
@@ -389,7 +389,6 @@ namespace ZZZ
         {
             Stream stream=null;
             String line;
-            string totalcontent = string.Empty;
             // Create new data set.
             DataSet set = new DataSet();
             // Create new data table
@@ -425,7 +424,6 @@ namespace ZZZ
                           while (!reader.EndOfStream)
                           {
                               line = reader.ReadLine();
-                              totalcontent = totalcontent + line;
                               if (line.Contains("<Server"))
                               {
                                   Regex game = new Regex(@"(?<=\bgame="")[^""]*");
